@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class Zaisti : MonoBehaviour {
+	void OnMouseDown()
+	{
+	Application.LoadLevel("Level1");
+	}
+}
