@@ -138,20 +138,20 @@ namespace UnityEngine {
 		}
 		public static void Frame() {
 			time += Time.deltaTime;
-			foreach (var b in Behaviours().Where(b => !b.started)) { b.started = true; Call(b, "Start", null); }
-			foreach (var b in Behaviours()) Call(b, "Update", null);
+			var behaviours = objects.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
+			foreach (var b in behaviours.Where(b => !b.started)) { b.started = true; Call(b, "Start", null); }
+			foreach (var b in behaviours) Call(b, "Update", null);
 			var due = coroutines.FindAll(c => c.t <= time);
 			coroutines.RemoveAll(due.Contains);
 			foreach (var c in due) if (objects.Contains(c.b.gameObject)) Run(c.b, c.e);
 			GUI.color = default;
-			foreach (var b in Behaviours()) Call(b, "OnGUI", null);
+			foreach (var b in behaviours) Call(b, "OnGUI", null);
 			objects.RemoveAll(dead.Contains);
 			dead.Clear();
 			Input.mouse = -1;
 			Input.key = null;
 			if (next != null) { var n = next; next = null; Load(n); }
 		}
-		static List<MonoBehaviour> Behaviours() => objects.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
 		internal static void Call(MonoBehaviour b, string method, object value) {
 			var m = b.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 			m?.Invoke(b, m.GetParameters().Length > 0 ? new[] { value } : null);
