@@ -14,7 +14,8 @@ public class PlayerDeath : MonoBehaviour {
 		if(mirti){
 		// Alpha rises from 0 to 1 over 1.5 seconds, and once it passes 0.8, after about 1.2
 		// seconds, the current level reloads.
-		alphaFadeValue += Time.deltaTime/1.5f;
+		if(Event.current.type == EventType.Repaint)
+			alphaFadeValue += Time.deltaTime/1.5f;
 		alphaFadeValue = Mathf.Clamp01(alphaFadeValue);
 		GUI.color = new Color(0, 0, 0, alphaFadeValue);
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), blackTexture);

@@ -23,6 +23,8 @@ namespace UnityEngine {
 	}
 	public struct Rect { public Rect(float x, float y, float width, float height) { } }
 	public enum KeyCode { Escape }
+	public enum EventType { Layout, Repaint }
+	public class Event { public EventType type; public static Event current = new Event(); }
 	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 	public class WaitForSeconds {
 		public float seconds;
@@ -145,7 +147,11 @@ namespace UnityEngine {
 			coroutines.RemoveAll(due.Contains);
 			foreach (var c in due) if (objects.Contains(c.b.gameObject)) Run(c.b, c.e);
 			GUI.color = default;
-			foreach (var b in behaviours) Call(b, "OnGUI", null);
+			// As in the engine, OnGUI runs once for each event of the frame: layout, then repaint.
+			foreach (var e in new[] { EventType.Layout, EventType.Repaint }) {
+				Event.current.type = e;
+				foreach (var b in behaviours) Call(b, "OnGUI", null);
+			}
 			objects.RemoveAll(dead.Contains);
 			dead.Clear();
 			Input.mouse = -1;
